@@ -1,0 +1,136 @@
+using Config_RFM_RPT3.utils;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Configuration;
+using System.Configuration.Install;
+using System.Security.Permissions;
+
+namespace Config_RFM_RPT3.setup
+{
+    [RunInstaller(true)]
+    public class LicenseInstaller : Installer
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        public LicenseInstaller()
+        {
+            InitializeComponent();
+        }
+
+        // Override the 'Install' method.
+
+        [SecurityPermission(SecurityAction.Demand)]
+        public override void Install(System.Collections.IDictionary stateSaver)
+        {
+            base.Install(stateSaver);
+            string path = Const.DefaultPath;
+            try
+            {
+                // The installer context supplies the installed executable's path.
+                // OpenExeConfiguration opens that executable's own .config.
+                string folder = Context.Parameters["assemblypath"];
+                System.Configuration.Configuration oklConfig =
+                System.Configuration.ConfigurationManager.OpenExeConfiguration(folder);
+
+                AppSettingsSection oklCatalogConfigSection =
+                    (AppSettingsSection)oklConfig.GetSection("MyUserSettings");
+
+                // Records LocalApplicationData as PATH in the installed executable's config,
+                // adding the key when it is absent.
+                path = Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData);
+                if (oklCatalogConfigSection.Settings["PATH"] != null)
+                {
+                    oklCatalogConfigSection.Settings["PATH"].Value = path;
+                    oklConfig.Save(ConfigurationSaveMode.Modified);
+                }
+                else
+                {
+                    oklCatalogConfigSection.Settings.Add(new KeyValueConfigurationElement("PATH", path));
+                    oklConfig.Save(ConfigurationSaveMode.Modified);
+                }
+                ConfigurationManager.RefreshSection("MyUserSettings");
+
+                //copia file di configurazione
+                folder = folder.Substring(0, folder.LastIndexOf('\\'));
+                string path_config = System.IO.Path.Combine(path, "Welnotix\\Config RFM-RPT3");
+                if (!System.IO.Directory.Exists(path_config))
+                {
+                    System.IO.Directory.CreateDirectory(path_config);
+                }
+
+                // File.Copy without overwrite throws when the target already exists. That jumps to
+                // the catch, which skips the default key and the encryption below.
+                System.IO.File.Copy(System.IO.Path.Combine(folder, "App.config"), System.IO.Path.Combine(path_config, "App.config"));
+
+
+
+                // Opens the copied file through Const.DefaultPath, the same way Utils does.
+                var fileMap = new ExeConfigurationFileMap { ExeConfigFilename = System.IO.Path.Combine(Const.DefaultPath, "Welnotix\\Config RFM-RPT3", "App.config") };
+                var config = ConfigurationManager.OpenMappedExeConfiguration(fileMap, ConfigurationUserLevel.None);
+                var section = (AppSettingsSection)config.GetSection("MyUserSettings");
+                // Adds the default value only when the key is absent, so an existing value is
+                // kept.
+                if (section.Settings["battCapacity"] == null )
+                {
+                    section.Settings.Add(new KeyValueConfigurationElement("battCapacity", "40000"));
+                    config.Save(ConfigurationSaveMode.Modified);
+                }
+
+
+                // Encryption runs after the defaults are added, so they are stored protected too.
+                Config_RFM_RPT3.utils.Utils.EncryptConfigSection(Properties.Resources.ConfigUserSection);
+
+            }
+            catch
+            {
+                // On any failure the app folder is based on Const.DefaultPath instead.
+                path = Const.DefaultPath;
+            }
+
+            // Const.AppPath is set and the folder created even when the steps above failed.
+            path = System.IO.Path.Combine(path, "Welnotix\\Config RFM-RPT3");
+            // creazione cartella dell'applicazione se non esiste
+            Const.AppPath = path;
+            if (!System.IO.Directory.Exists(path))
+            {
+                System.IO.Directory.CreateDirectory(path);
+            }
+        }
+        
+        // Override the 'Commit' method.
+        [SecurityPermission(SecurityAction.Demand)]
+        public override void Commit(System.Collections.IDictionary savedState)
+        {
+            base.Commit(savedState);
+        }
+
+        // Override the 'Rollback' method.
+        [SecurityPermission(SecurityAction.Demand)]
+        public override void Rollback(System.Collections.IDictionary savedState)
+        {
+            base.Rollback(savedState);
+        }
+
+        // Override the 'Uninstall' method.
+        [SecurityPermission(SecurityAction.Demand)]
+        public override void Uninstall(System.Collections.IDictionary savedState)
+        {
+            base.Uninstall(savedState);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            components = new System.ComponentModel.Container();
+        }
+    }
+}
