@@ -46,9 +46,9 @@ namespace Config_RFM_RPT3
                 for (int i = 0; i < files.Length; i++)
                 {
                     item[i] = new ToolStripMenuItem();
-                    // Only works when the files were listed as "lang\\name.ext"; the Tag keeps the
-                    // extension so the click handler can reopen the file.
-                    name = files[i].Replace("lang\\", "");
+                    // The Tag keeps the file name with its extension so the click handler can
+                    // reopen the file.
+                    name = Path.GetFileName(files[i]);
                     item[i].Tag = name;
                     // A language file without a dot in its name makes LastIndexOf return -1 and
                     // Substring throw here.
@@ -75,12 +75,12 @@ namespace Config_RFM_RPT3
 
             Utils.lang = new Dictionary<string, string>();
 
-            if (File.Exists("lang\\" + clickedItem.Tag))
+            if (File.Exists(Path.Combine(Utils.LANG_DIRECTORY, (string)clickedItem.Tag)))
             {
                 string line;
                 int idx = 0;
                 // Encoding.Default is the system ANSI code page, so files must be saved in it.
-                StreamReader infileTMP = new StreamReader("lang\\" + clickedItem.Tag, Encoding.Default);
+                StreamReader infileTMP = new StreamReader(Path.Combine(Utils.LANG_DIRECTORY, (string)clickedItem.Tag), Encoding.Default);
                 while ((line = infileTMP.ReadLine()) != null)
                 {
                     if (line.StartsWith("#")) //commento

@@ -425,7 +425,7 @@ namespace Config_RFM_RPT3
                         }
                         else
                         {
-                            setlbMessage(Utils.getTranslatedTextFromResx("smsReadConfKo"), System.Drawing.Color.Red);
+                            setlbMessage("smsReadConfKo", System.Drawing.Color.Red);
                         }
                     }
                 }

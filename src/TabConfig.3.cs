@@ -111,10 +111,7 @@ namespace Config_RFM_RPT3
             string tmp = "";
             for (int i = 0; i < fileList.Length; i++)
             {
-                tmp = fileList[i].Replace(Utils.CONF_PATH + "\\", "");
-                // Every file in the folder needs a dot in its name, or Substring gets -1 and
-                // throws.
-                tmp = tmp.Substring(0, tmp.LastIndexOf("."));
+                tmp = Path.GetFileNameWithoutExtension(fileList[i]);
                 c.Add(tmp);
             }
             c.EndUpdate();

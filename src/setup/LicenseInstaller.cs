@@ -52,7 +52,7 @@ namespace Config_RFM_RPT3.setup
                 ConfigurationManager.RefreshSection("MyUserSettings");
 
                 //copia file di configurazione
-                folder = folder.Substring(0, folder.LastIndexOf('\\'));
+                folder = System.IO.Path.GetDirectoryName(folder);
                 string path_config = System.IO.Path.Combine(path, "Welnotix\\Config RFM-RPT3");
                 if (!System.IO.Directory.Exists(path_config))
                 {
