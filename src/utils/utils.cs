@@ -437,6 +437,8 @@ namespace Config_RFM_RPT3.utils
         /// </summary>
         public static void EncryptConfigSection(string sectionKey)
         {
+            // Mono non implementa DPAPI: il salvataggio fallirebbe a metà cancellando la sezione
+            if (Type.GetType("Mono.Runtime") != null) return;
             try
             {
                 var fileMap = new ExeConfigurationFileMap { ExeConfigFilename = Path.Combine(Const.DefaultPath, "Welnotix\\Config RFM-RPT3", "App.config") };
