@@ -15,13 +15,13 @@ namespace Config_RFM_RPT3
     /// </summary>
     public class ConfigManager
     {
-        public const byte FRAME_ANNOUNCE = 0x01;
-        public const byte FRAME_CONFIG = 0x02;
-        public const byte FRAME_ACK = 0x03;
-        public const byte FRAME_READ = 0x04;
-        public const byte FRAME_REPORT = 0x05;
-        public const int SHORT_FRAME_LENGTH = 23;
-        public const int CONFIG_FRAME_LENGTH = 55;
+        private const byte FRAME_ANNOUNCE = 0x01;
+        private const byte FRAME_CONFIG = 0x02;
+        private const byte FRAME_ACK = 0x03;
+        private const byte FRAME_READ = 0x04;
+        private const byte FRAME_REPORT = 0x05;
+        private const int SHORT_FRAME_LENGTH = 23;
+        private const int CONFIG_FRAME_LENGTH = 55;
 
         private readonly ListBoxLog logs;
         private UdpClient client;

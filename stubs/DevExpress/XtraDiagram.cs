@@ -5,7 +5,6 @@
 //   </Diagram>
 // Kind is the shape's name (Rectangle, Octagon, Document, ...); every shape is drawn as a rectangle with
 // its border colour and size and its content, every connector as a line between its two points.
-using System.Collections.ObjectModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -123,45 +122,17 @@ namespace DevExpress.XtraDiagram
         }
     }
 
-    public class DiagramItemCollection : Collection<DiagramItem>
-    {
-        private readonly DiagramControl owner;
-
-        internal DiagramItemCollection(DiagramControl owner)
-        {
-            this.owner = owner;
-        }
-
-        public void AddRange(DiagramItem[] items)
-        {
-            foreach (DiagramItem item in items) Add(item);
-        }
-
-        protected override void InsertItem(int index, DiagramItem item)
-        {
-            item.Owner = owner;
-            base.InsertItem(index, item);
-            owner.Invalidate();
-        }
-
-        protected override void ClearItems()
-        {
-            base.ClearItems();
-            owner.Invalidate();
-        }
-    }
-
     public class DiagramControl : Control
     {
         public DiagramControl()
         {
-            Items = new DiagramItemCollection(this);
+            Items = new StandInCollection<DiagramItem>(item => item.Owner = this);
             OptionsView = new DiagramOptionsView(this);
             BackColor = Color.White;
             SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true);
         }
 
-        public DiagramItemCollection Items { get; }
+        public StandInCollection<DiagramItem> Items { get; }
         public DiagramOptionsView OptionsView { get; }
 
         /// <summary>Replaces the items with the file's, in its order; throws when the file is missing or unreadable.</summary>
@@ -170,6 +141,7 @@ namespace DevExpress.XtraDiagram
             DiagramItem[] items = XDocument.Load(fileName).Root.Elements().Select(ReadItem).ToArray();
             Items.Clear();
             Items.AddRange(items);
+            Invalidate();
         }
 
         private static DiagramItem ReadItem(XElement e)

@@ -8,6 +8,31 @@ using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 
+namespace DevExpress
+{
+    /// <summary>A list that tells its owner of each item added.</summary>
+    public class StandInCollection<T> : Collection<T>
+    {
+        private readonly Action<T> added;
+
+        internal StandInCollection(Action<T> added)
+        {
+            this.added = added;
+        }
+
+        public void AddRange(T[] items)
+        {
+            foreach (T item in items) Add(item);
+        }
+
+        protected override void InsertItem(int index, T item)
+        {
+            base.InsertItem(index, item);
+            added(item);
+        }
+    }
+}
+
 namespace DevExpress.LookAndFeel
 {
     public enum LookAndFeelStyle { Flat }
@@ -173,10 +198,10 @@ namespace DevExpress.XtraEditors.Repository
     {
         internal RepositoryItemRadioGroup(RadioGroup group)
         {
-            Items = new RadioGroupItemCollection(group);
+            Items = new StandInCollection<RadioGroupItem>(group.AddButton);
         }
 
-        public RadioGroupItemCollection Items { get; }
+        public StandInCollection<RadioGroupItem> Items { get; }
     }
 
     public class RepositoryItemProgressBar
@@ -243,27 +268,6 @@ namespace DevExpress.XtraEditors.Controls
         {
             get { return description; }
             set { description = value; Button.Text = value; }
-        }
-    }
-
-    public class RadioGroupItemCollection : Collection<RadioGroupItem>
-    {
-        private readonly RadioGroup group;
-
-        internal RadioGroupItemCollection(RadioGroup group)
-        {
-            this.group = group;
-        }
-
-        public void AddRange(RadioGroupItem[] items)
-        {
-            foreach (RadioGroupItem item in items) Add(item);
-        }
-
-        protected override void InsertItem(int index, RadioGroupItem item)
-        {
-            base.InsertItem(index, item);
-            group.AddButton(item);
         }
     }
 }

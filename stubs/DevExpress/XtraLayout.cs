@@ -1,7 +1,6 @@
 // Stand-in for DevExpress XtraLayout: the controls keep the places the designer gives them; the layout
 // control draws each item's caption to the left of its control and a captioned frame around each group.
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -45,10 +44,10 @@ namespace DevExpress.XtraLayout
 
         public LayoutControlGroup()
         {
-            Items = new LayoutGroupItemCollection(this);
+            Items = new StandInCollection<BaseLayoutItem>(item => item.Parent = this);
         }
 
-        public LayoutGroupItemCollection Items { get; }
+        public StandInCollection<BaseLayoutItem> Items { get; }
 
         internal override LayoutControl Owner
         {
@@ -68,27 +67,6 @@ namespace DevExpress.XtraLayout
                     if (item is LayoutControlGroup group) group.Enabled = value;
                 }
             }
-        }
-    }
-
-    public class LayoutGroupItemCollection : Collection<BaseLayoutItem>
-    {
-        private readonly LayoutControlGroup group;
-
-        internal LayoutGroupItemCollection(LayoutControlGroup group)
-        {
-            this.group = group;
-        }
-
-        public void AddRange(BaseLayoutItem[] items)
-        {
-            foreach (BaseLayoutItem item in items) Add(item);
-        }
-
-        protected override void InsertItem(int index, BaseLayoutItem item)
-        {
-            item.Parent = group;
-            base.InsertItem(index, item);
         }
     }
 
