@@ -36,6 +36,15 @@ namespace Config_RFM_RPT3.Tests
             gateway.Start();
         }
 
+        /// <summary>An announce of serial 00000000; its right checksum is 0x01.</summary>
+        private void SendAnnounce(UdpClient repeater, byte checksum)
+        {
+            byte[] announce = new byte[23];
+            announce[0] = 0x01;
+            announce[22] = checksum;
+            repeater.Send(announce, 23, new IPEndPoint(IPAddress.Loopback, port));
+        }
+
         public override void Dispose()
         {
             gateway?.Stop();
@@ -114,15 +123,11 @@ namespace Config_RFM_RPT3.Tests
             manager.readConfigMode = true;
             using (UdpClient repeater = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
             {
-                byte[] announce = new byte[23];
-                announce[0] = 0x01;
-                announce[22] = 0x02;
-                repeater.Send(announce, 23, new IPEndPoint(IPAddress.Loopback, port));
+                SendAnnounce(repeater, 0x02);
                 WaitFor(() => false, 500);
                 Assert.False(manager.waitACK);
 
-                announce[22] = 0x01;
-                repeater.Send(announce, 23, new IPEndPoint(IPAddress.Loopback, port));
+                SendAnnounce(repeater, 0x01);
                 IPEndPoint from = null;
                 Assert.Equal(0x04, repeater.Receive(ref from)[0]);
             }
@@ -134,10 +139,7 @@ namespace Config_RFM_RPT3.Tests
             Click(C<SimpleButton>("btnStartStopConfig"));
             using (UdpClient repeater = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
             {
-                byte[] announce = new byte[23];
-                announce[0] = 0x01;
-                announce[22] = 0x01;
-                repeater.Send(announce, 23, new IPEndPoint(IPAddress.Loopback, port));
+                SendAnnounce(repeater, 0x01);
                 Assert.True(WaitFor(() => Message == "No answer from the repeater at step : 0", 5000), Message);
             }
         }

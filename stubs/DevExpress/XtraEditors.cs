@@ -230,7 +230,6 @@ namespace DevExpress.XtraEditors.Controls
     public class ComboBoxItemCollection
     {
         private readonly ComboBox combo;
-        private int updates;
 
         internal ComboBoxItemCollection(ComboBox combo)
         {
@@ -240,15 +239,8 @@ namespace DevExpress.XtraEditors.Controls
         public int Add(object item) { return combo.Items.Add(item); }
         public void AddRange(object[] items) { combo.Items.AddRange(items); }
         public void Clear() { combo.Items.Clear(); }
-        public void BeginUpdate() { updates++; combo.BeginUpdate(); }
-
-        public void EndUpdate()
-        {
-            // An EndUpdate with no BeginUpdate does nothing.
-            if (updates == 0) return;
-            updates--;
-            combo.EndUpdate();
-        }
+        public void BeginUpdate() { combo.BeginUpdate(); }
+        public void EndUpdate() { combo.EndUpdate(); }
     }
 
     public class RadioGroupItem
