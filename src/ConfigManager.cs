@@ -82,7 +82,7 @@ namespace Config_RFM_RPT3
             // chiave globale: 32 cifre esadecimali; con chiave individuale restano 16 zeri
             if (!individualKey)
             {
-                for (int i = 0; i < 16; i++) frame[37 + i] = Convert.ToByte(key.Substring(2 * i, 2), 16);
+                Array.Copy(TabConfig.HexToByte(key), 0, frame, 37, 16);
             }
             frame[53] = conf5;
             configFrame = frame;

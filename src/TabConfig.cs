@@ -313,7 +313,7 @@ namespace Config_RFM_RPT3
         //------------------------------
         //convert hex string to bytes
         //------------------------------
-        public byte[] HexToByte(String msg)
+        public static byte[] HexToByte(String msg)
         {
             //rimuove gli spazi dalla stringa in HEX
             msg = msg.Replace(" ", "");
