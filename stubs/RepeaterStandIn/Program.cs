@@ -57,12 +57,23 @@ namespace RepeaterStandIn
             frame[0] = kind;
             Serial(repeater).CopyTo(frame, 1);
             if (block != null) block.CopyTo(frame, 22);
-            frame[frame.Length - 1] = (byte)frame.Take(frame.Length - 1).Sum(b => b);
+            frame[frame.Length - 1] = Checksum(frame);
             try
             {
                 client.Send(frame, frame.Length, program);
             }
             catch (ObjectDisposedException) { }
+        }
+
+        // sum of every byte but the last, which carries it
+        private static byte Checksum(byte[] frame)
+        {
+            return (byte)frame.Take(frame.Length - 1).Sum(b => b);
+        }
+
+        private static string SerialText(int repeater)
+        {
+            return BitConverter.ToString(Serial(repeater)).Replace("-", "");
         }
 
         private void Receive()
@@ -82,14 +93,14 @@ namespace RepeaterStandIn
 
         private void Handle(byte[] frame)
         {
-            if (frame.Length < 23 || (byte)frame.Take(frame.Length - 1).Sum(b => b) != frame[frame.Length - 1])
+            if (frame.Length < 23 || Checksum(frame) != frame[frame.Length - 1])
             {
                 Console.WriteLine("Frame with a wrong checksum dropped");
                 return;
             }
             int repeater = Enumerable.Range(0, Blocks.Length).Where(i => Serial(i).SequenceEqual(frame.Skip(1).Take(4))).DefaultIfEmpty(-1).First();
             if (repeater < 0) return;
-            string serial = BitConverter.ToString(Serial(repeater)).Replace("-", "");
+            string serial = SerialText(repeater);
             if (frame[0] == 0x02 && frame.Length == 55)
             {
                 Blocks[repeater] = frame.Skip(22).Take(32).ToArray();
@@ -110,7 +121,7 @@ namespace RepeaterStandIn
             ManualResetEvent stop = new ManualResetEvent(false);
             Console.CancelKeyPress += (s, e) => { e.Cancel = true; stop.Set(); };
             gateway.Start();
-            Console.WriteLine("Repeaters " + string.Join(", ", Enumerable.Range(0, gateway.Blocks.Length).Select(i => BitConverter.ToString(Serial(i)).Replace("-", ""))) + " announcing to " + args[1] + ":" + args[2]);
+            Console.WriteLine("Repeaters " + string.Join(", ", Enumerable.Range(0, gateway.Blocks.Length).Select(SerialText)) + " announcing to " + args[1] + ":" + args[2]);
             stop.WaitOne(args.Length > 3 ? int.Parse(args[3]) * 1000 : Timeout.Infinite);
             gateway.Stop();
         }
