@@ -50,9 +50,8 @@ namespace Config_RFM_RPT3
                     // reopen the file.
                     name = Path.GetFileName(files[i]);
                     item[i].Tag = name;
-                    // A language file without a dot in its name makes LastIndexOf return -1 and
-                    // Substring throw here.
-                    name = name.Substring(0, name.LastIndexOf("."));
+                    // A language file without a dot in its name is listed under its whole name.
+                    name = Path.GetFileNameWithoutExtension(name);
                     item[i].Name = name + "MenuItem" + i;
                     item[i].Text = name;
                     item[i].Click += LangMenuItemClickHandler;
@@ -80,22 +79,22 @@ namespace Config_RFM_RPT3
                 string line;
                 int idx = 0;
                 // Encoding.Default is the system ANSI code page, so files must be saved in it.
-                StreamReader infileTMP = new StreamReader(Path.Combine(Utils.LANG_DIRECTORY, (string)clickedItem.Tag), Encoding.Default);
-                while ((line = infileTMP.ReadLine()) != null)
+                using (StreamReader infileTMP = new StreamReader(Path.Combine(Utils.LANG_DIRECTORY, (string)clickedItem.Tag), Encoding.Default))
                 {
-                    if (line.StartsWith("#")) //commento
-                        continue;
-
-                    idx = line.IndexOf("=");
-                    // Lines with no "=" or an empty key are skipped; a repeated key makes Add
-                    // throw.
-                    if (idx > 0)
+                    while ((line = infileTMP.ReadLine()) != null)
                     {
-                        Utils.lang.Add(line.Substring(0, idx), line.Substring(idx + 1));
+                        if (line.StartsWith("#")) //commento
+                            continue;
+
+                        idx = line.IndexOf("=");
+                        // Lines with no "=" or an empty key are skipped; a repeated key keeps the
+                        // last value.
+                        if (idx > 0)
+                        {
+                            Utils.lang[line.Substring(0, idx)] = line.Substring(idx + 1);
+                        }
                     }
                 }
-
-                infileTMP.Close();
 
                 LoadLanguage();
             }

@@ -20,6 +20,7 @@ namespace Config_RFM_RPT3
         private void setConf(string nameFile)
         {
             conf = Utils.loadConfigurations(nameFile + ".txt");
+            onSettingUpdate = true;
 
             String value = "";
             // HourInterval
@@ -125,6 +126,9 @@ namespace Config_RFM_RPT3
             // filter bmt bmp
             conf.TryGetValue(ckFilterBMTBMP.Name, out value);
             ckFilterBMTBMP.Checked = Convert.ToBoolean(value);
+
+            onSettingUpdate = false;
+            computeBatteryLife();
         }
 
         // load config from file
@@ -286,12 +290,13 @@ namespace Config_RFM_RPT3
 
                             String pattern = "dd-MM-yy HH:mm:ss";
                             // Builds "dd-MM-yy HH:mm:ss" from datagram bytes 22, 24, 25, 26, 27,
-                            // 28; byte 23 is skipped. ParseExact throws if any byte prints as an
-                            // out-of-range field, and nothing here catches it.
+                            // 28; byte 23 is skipped. When a byte prints as an out-of-range
+                            // field, such as a zero day, the digits are shown as they are.
                             String dataOra = Utils.printByte(configManager.configDatagram[22]) + "-" + Utils.printByte(configManager.configDatagram[24]) + "-" + Utils.printByte(configManager.configDatagram[25]) + " " + Utils.printByte(configManager.configDatagram[26]) + ":" + Utils.printByte(configManager.configDatagram[27]) + ":" + Utils.printByte(configManager.configDatagram[28]);
 
-                            DateTime dataOraConfMD = DateTime.ParseExact(dataOra, pattern, System.Globalization.CultureInfo.InvariantCulture);
-                            readConfigMessage.AppendLine(Utils.getTranslatedTextFromResx("config_dataora") + ": " + dataOraConfMD.ToString());
+                            DateTime dataOraConfMD;
+                            bool dataOraValida = DateTime.TryParseExact(dataOra, pattern, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out dataOraConfMD);
+                            readConfigMessage.AppendLine(Utils.getTranslatedTextFromResx("config_dataora") + ": " + (dataOraValida ? dataOraConfMD.ToString() : dataOra));
 
                             // Byte 29 is a flag set. Bit 0 sends date/time, 1 is alive, 2 and 3
                             // the hop count, 4 the RTC update, 5 the hour window, 6 the month
@@ -420,8 +425,10 @@ namespace Config_RFM_RPT3
                             readConfigMessage.Append(Utils.getTranslatedTextFromResx("config_potenza") + ": " + powerValueString);
 
                             setlbMessage("", System.Drawing.Color.Black);
-                            ReadConfigForm tmpForm = new ReadConfigForm(serial, readConfigMessage.ToString());
-                            tmpForm.ShowDialog();
+                            using (ReadConfigForm tmpForm = new ReadConfigForm(serial, readConfigMessage.ToString()))
+                            {
+                                tmpForm.ShowDialog();
+                            }
                         }
                         else
                         {

@@ -85,13 +85,14 @@ namespace Config_RFM_RPT3
 
         /// <summary>
         /// At least one weekday must stay checked: unchecking the last one checks the sender again,
-        /// which raises this handler once more before the estimate runs.
+        /// which raises this handler once more before the estimate runs. While setConf applies a
+        /// saved configuration the days are taken as they are.
         /// </summary>
         private void ckDays_CheckedChanged(object sender, EventArgs e)
         {
             //at least one 
             CheckEdit c = sender as CheckEdit;
-            if ((ckMon.Checked == false && ckThu.Checked == false && ckWed.Checked == false && ckTue.Checked == false && ckFri.Checked == false && ckSat.Checked == false && ckSun.Checked == false))
+            if (!onSettingUpdate && (ckMon.Checked == false && ckThu.Checked == false && ckWed.Checked == false && ckTue.Checked == false && ckFri.Checked == false && ckSat.Checked == false && ckSun.Checked == false))
             {
                 c.Checked = true;
             }
@@ -322,18 +323,18 @@ namespace Config_RFM_RPT3
                 c.EndUpdate();
             }
             cbFromHour.SelectedIndex = -1;
-            cbFromHour.Properties.Items.Add(c);
 
         }
 
         /// <summary>
         /// Start and end times may never be equal: the changed combo steps back one item, or
         /// forward at index 0. The reassignment raises this handler again, and the check then
-        /// fails, so it stops.
+        /// fails, so it stops. While setConf applies a saved configuration the hours are taken as
+        /// they are.
         /// </summary>
         private void cbFromHour_SelectedValueChanged(object sender, EventArgs e)
         {
-            if (checkSameHour())
+            if (!onSettingUpdate && checkSameHour())
             {
                 if (cbFromHour.SelectedIndex > 0)
                 {
@@ -378,7 +379,7 @@ namespace Config_RFM_RPT3
 
         private void cbToHour_SelectedValueChanged(object sender, EventArgs e)
         {
-            if (checkSameHour())
+            if (!onSettingUpdate && checkSameHour())
             {
                 if (cbToHour.SelectedIndex > 0)
                 {

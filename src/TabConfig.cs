@@ -551,8 +551,8 @@ namespace Config_RFM_RPT3
         private void ckMonths_CheckedChanged(object sender, EventArgs e)
         {
             CheckEdit ckSender = sender as CheckEdit;
-            //se sono tutti false almeno uno lo imposto su true
-            if (!ckJan.Checked && !ckFeb.Checked && !ckMar.Checked && !ckApr.Checked && !ckMag.Checked && !ckGiu.Checked &&
+            //se sono tutti false almeno uno lo imposto su true (non mentre si carica una configurazione)
+            if (!onSettingUpdate && !ckJan.Checked && !ckFeb.Checked && !ckMar.Checked && !ckApr.Checked && !ckMag.Checked && !ckGiu.Checked &&
                 !ckLug.Checked && !ckAgo.Checked && !ckSet.Checked && !ckOtt.Checked && !ckNov.Checked && !ckDic.Checked)
             {
                 ckSender.Checked = true;
@@ -569,10 +569,9 @@ namespace Config_RFM_RPT3
             String filename = "";
             if (newConfig != null && !newConfig.Equals(""))
             {
-                // The untrimmed text is passed as the name even though the trimmed text was used
-                // to check for emptiness. An empty returned filename means nothing was saved, so
-                // the list and the name box are left as they are.
-                filename = Utils.saveConfConfigurations(edNewConfigName.Text, getConfInForm());
+                // The trimmed text is the name. An empty returned filename means nothing was
+                // saved, so the list and the name box are left as they are.
+                filename = Utils.saveConfConfigurations(newConfig, getConfInForm());
             }
             else
             {

@@ -11,16 +11,20 @@ namespace Config_RFM_RPT3.Tests
     public class LanguageTests : TestBase
     {
         private readonly string italian = Path.Combine("lang", "italiano.txt");
+        private readonly string noDot = Path.Combine("lang", "leggimi");
 
         public LanguageTests()
         {
-            File.WriteAllLines(italian, new[] { "# prova", "newConnMenuItem=Nuova connessione", "lyRepeater=Catena di ripetitori", "rgNRipetitori1=1 ripetitore",
+            // a name with no dot is listed as it is; a repeated key keeps its last value
+            File.WriteAllText(noDot, "");
+            File.WriteAllLines(italian, new[] { "# prova", "newConnMenuItem=Nuova", "newConnMenuItem=Nuova connessione", "lyRepeater=Catena di ripetitori", "rgNRipetitori1=1 ripetitore",
                 "btnStartStopConfig=Avvia", "shapeMeter=Contatore", "yearText=anni" });
         }
 
         public override void Dispose()
         {
             File.Delete(italian);
+            File.Delete(noDot);
             base.Dispose();
         }
 
@@ -31,7 +35,7 @@ namespace Config_RFM_RPT3.Tests
             main.Show();
             ToolStripMenuItem newConnection = Get<ToolStripMenuItem>(main, "newConnMenuItem");
             ToolStripItemCollection languages = Get<ToolStripMenuItem>(main, "langMenuItem").DropDownItems;
-            Assert.Equal(new[] { "english", "italiano" }, languages.Cast<ToolStripItem>().Select(i => i.Text).OrderBy(t => t));
+            Assert.Equal(new[] { "english", "italiano", "leggimi" }, languages.Cast<ToolStripItem>().Select(i => i.Text).OrderBy(t => t));
             newConnection.PerformClick();
             TabConfig tab = Get<TabConfig>(main.MdiChildren.Single(), "tabConfig");
             string[] Texts() => new[]

@@ -92,28 +92,41 @@ namespace Config_RFM_RPT3.Tests
             Assert.Equal(0, gateway.Blocks[0][7]);
         }
 
-        [Fact]
-        public void AReadShowsTheStoredSettingsDecoded()
+        private string readSerial;
+
+        /// <summary>Presses "Read config" and returns the text of the window that opens; readSerial gets its serial.</summary>
+        private string ReadConfig()
         {
-            StartGateway(1);
-            // 14-12-26 10:30:05, alive and hop 1, hour window 22:00-06:00, January and December, Monday to Friday, 12 dBm
-            gateway.Blocks[0] = new byte[] { 0x14, 0x01, 0x12, 0x26, 0x10, 0x30, 0x05, 0x77, 0x01, 0x08, 0x28, 0x05, 0x68, 0x01, 0x3E }.Concat(new byte[16]).Concat(new byte[] { 0xC0 }).ToArray();
-            string serial = null, text = null;
+            string text = null;
             OnDialog(f => f is ReadConfigForm, f =>
             {
-                serial = Get<LabelControl>(f, "lblSerial").Text;
+                readSerial = Get<LabelControl>(f, "lblSerial").Text;
                 text = Get<TextBox>(f, "tbConfig").Text;
                 f.Close();
             });
             Click(C<SimpleButton>("btnReadConfig"));
 
             Assert.True(WaitFor(() => text != null, 10000), Message);
-            Assert.Equal("A0000001", serial);
+            return text;
+        }
+
+        [Fact]
+        public void AReadShowsTheStoredSettingsDecoded()
+        {
+            StartGateway(1);
+            // 14-12-26 10:30:05, alive and hop 1, hour window 22:00-06:00, January and December, Monday to Friday, 12 dBm
+            gateway.Blocks[0] = new byte[] { 0x14, 0x01, 0x12, 0x26, 0x10, 0x30, 0x05, 0x77, 0x01, 0x08, 0x28, 0x05, 0x68, 0x01, 0x3E }.Concat(new byte[16]).Concat(new byte[] { 0xC0 }).ToArray();
+            string text = ReadConfig();
+            Assert.Equal("A0000001", readSerial);
             foreach (string line in new[] { "Sends date and time", "Alive telegram enabled", "Repeater level 1", "Hour window: 22:00 - 06:00", "Months: Jan, Dec", "Weekdays: Monday, Tuesday, Wednesday, Thursday, Friday", "Transmit power: 12 dBm" })
             {
                 Assert.Contains(line, text);
             }
             Assert.Contains(new DateTime(2026, 12, 14, 10, 30, 5).ToString(), text);
+
+            // a block with no date: its digits are shown as they are
+            gateway.Blocks[0] = new byte[32];
+            Assert.Contains("00-00-00 00:00:00", ReadConfig());
         }
 
         [Fact]

@@ -73,22 +73,30 @@ namespace Config_RFM_RPT3.Tests
         [Fact]
         public void ASavedConfigurationIsListedAndLoadingItRestoresTheScreen()
         {
+            string[] days = { "ckMon", "ckTue", "ckWed", "ckThu", "ckFri", "ckSat", "ckSun" };
             C<TextEdit>("edNewConfigName").Text = "night";
             C<CheckEdit>("ckAlive").Checked = true;
             C<ComboBoxEdit>("cbFromHour").Text = "21";
             C<RadioGroup>("rgNRipetitori").SelectedIndex = 2;
+            foreach (string day in days) C<CheckEdit>(day).Checked = day == "ckFri";
             Click(C<SimpleButton>("btnSave"));
             ComboBoxEdit list = C<ComboBoxEdit>("cbConfigName");
             Assert.Equal(new[] { "night" }, list.Items.Cast<string>());
 
+            // the screen holds what the saved hours and days pass through: the end at 21, only Monday
             C<CheckEdit>("ckAlive").Checked = false;
             C<ComboBoxEdit>("cbFromHour").Text = "5";
+            C<ComboBoxEdit>("cbToHour").Text = "21";
             C<RadioGroup>("rgNRipetitori").SelectedIndex = 0;
+            C<CheckEdit>("ckMon").Checked = true;
+            C<CheckEdit>("ckFri").Checked = false;
             list.SelectedIndex = 0;
             Click(C<SimpleButton>("btnLoad"));
             Assert.True(C<CheckEdit>("ckAlive").Checked);
             Assert.Equal("21", C<ComboBoxEdit>("cbFromHour").Text);
+            Assert.Equal("18", C<ComboBoxEdit>("cbToHour").Text);
             Assert.Equal(2, C<RadioGroup>("rgNRipetitori").SelectedIndex);
+            Assert.Equal(new[] { "ckFri" }, days.Where(day => C<CheckEdit>(day).Checked));
         }
 
         [Fact]

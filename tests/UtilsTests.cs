@@ -50,9 +50,15 @@ namespace Config_RFM_RPT3.Tests
             // the program's output folder: the program, its configuration, and App.config under that name
             File.Copy(Path.Combine(programFolder, "Config_RFM_RPT3.exe"), Path.Combine(installed, "Config_RFM_RPT3.exe"));
             File.Copy(Path.Combine(programFolder, "App.config"), Path.Combine(installed, "Config_RFM_RPT3.exe.config"));
-            File.Copy(Path.Combine(programFolder, "App.config"), Path.Combine(installed, "App.config"));
             LicenseInstaller installer = new LicenseInstaller { Context = new InstallContext() };
             installer.Context.Parameters["assemblypath"] = Path.Combine(installed, "Config_RFM_RPT3.exe");
+            // with no App.config to copy the install fails
+            Assert.Throws<InstallException>(() => installer.Install(new Hashtable()));
+
+            File.Copy(Path.Combine(programFolder, "App.config"), Path.Combine(installed, "App.config"));
+            // a per-user App.config left by an earlier install is kept and completed
+            Directory.CreateDirectory(UserFolder);
+            File.Copy(Path.Combine(programFolder, "App.config"), Path.Combine(UserFolder, "App.config"));
             installer.Install(new Hashtable());
 
             Assert.Contains("key=\"PATH\" value=\"" + temp + "\"", File.ReadAllText(Path.Combine(installed, "Config_RFM_RPT3.exe.config")));

@@ -25,6 +25,7 @@ namespace Config_RFM_RPT3.setup
         {
             base.Install(stateSaver);
             string path = Const.DefaultPath;
+            Exception failure = null;
             try
             {
                 // The installer context supplies the installed executable's path.
@@ -59,9 +60,11 @@ namespace Config_RFM_RPT3.setup
                     System.IO.Directory.CreateDirectory(path_config);
                 }
 
-                // File.Copy without overwrite throws when the target already exists. That jumps to
-                // the catch, which skips the default key and the encryption below.
-                System.IO.File.Copy(System.IO.Path.Combine(folder, "App.config"), System.IO.Path.Combine(path_config, "App.config"));
+                // An App.config already there (a reinstall or a repair) is kept with its values.
+                if (!System.IO.File.Exists(System.IO.Path.Combine(path_config, "App.config")))
+                {
+                    System.IO.File.Copy(System.IO.Path.Combine(folder, "App.config"), System.IO.Path.Combine(path_config, "App.config"));
+                }
 
 
 
@@ -82,10 +85,12 @@ namespace Config_RFM_RPT3.setup
                 Config_RFM_RPT3.utils.Utils.EncryptConfigSection(Properties.Resources.ConfigUserSection);
 
             }
-            catch
+            catch (Exception ex)
             {
-                // On any failure the app folder is based on Const.DefaultPath instead.
+                // On any failure the app folder is based on Const.DefaultPath instead, and the
+                // failure is raised once the folder exists, so the install is not reported done.
                 path = Const.DefaultPath;
+                failure = ex;
             }
 
             // Const.AppPath is set and the folder created even when the steps above failed.
@@ -95,6 +100,10 @@ namespace Config_RFM_RPT3.setup
             if (!System.IO.Directory.Exists(path))
             {
                 System.IO.Directory.CreateDirectory(path);
+            }
+            if (failure != null)
+            {
+                throw new InstallException(failure.Message, failure);
             }
         }
         

@@ -355,15 +355,15 @@ namespace Config_RFM_RPT3.utils
             {
                 string line;
                 // Read the file and display it line by line.  
-                System.IO.StreamReader file = new System.IO.StreamReader(Path.Combine(CONF_PATH, nameFile));
-                while ((line = file.ReadLine()) != null)
+                using (System.IO.StreamReader file = new System.IO.StreamReader(Path.Combine(CONF_PATH, nameFile)))
                 {
-                    // 0=00:00;
-                    string[] splits = line.Split('=');
-                    ret_val.Add(splits[0], splits[1]);
+                    while ((line = file.ReadLine()) != null)
+                    {
+                        // 0=00:00;
+                        string[] splits = line.Split('=');
+                        ret_val.Add(splits[0], splits[1]);
+                    }
                 }
-
-                file.Close();
             }
 
             return ret_val;
