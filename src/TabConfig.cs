@@ -6,6 +6,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraDiagram;
@@ -332,9 +333,9 @@ namespace Config_RFM_RPT3
         private void btnStartConfig_Click(object sender, EventArgs e)
         {
             // A global key must be exactly 32 hex characters, which is 16 bytes. The key press
-            // filter below only limits the characters, not the length, so the length is checked
-            // here.
-            if (rgAes.SelectedIndex == rgAES_IndexGlobalKey && (teKeyGlobal.Text.Equals("") || !(teKeyGlobal.Text.Length == 32)))
+            // filter below only limits the characters, not the length, and pasted text does not
+            // go through it, so the length and the digits are checked here.
+            if (rgAes.SelectedIndex == rgAES_IndexGlobalKey && (teKeyGlobal.Text.Equals("") || !(teKeyGlobal.Text.Length == 32) || !teKeyGlobal.Text.All(Uri.IsHexDigit)))
             {
                 setlbMessage("smsKeyNotCorrect", Color.Red);
                 this.lbMessageTimer.Enabled = true;

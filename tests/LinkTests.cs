@@ -80,12 +80,14 @@ namespace Config_RFM_RPT3.Tests
             }
         }
 
-        [Fact]
-        public void AGlobalKeyThatIsNot32HexDigitsShowsTheErrorAndSendsNothing()
+        [Theory]
+        [InlineData("0123456789ABCDEF")]
+        [InlineData("0123456789ABCDEF0123456789ABCDEG")]
+        public void AGlobalKeyThatIsNot32HexDigitsShowsTheErrorAndSendsNothing(string key)
         {
             StartGateway(1);
             C<RadioGroup>("rgAes").SelectedIndex = 1;
-            C<TextEdit>("teKeyGlobal").Text = "0123456789ABCDEF";
+            C<TextEdit>("teKeyGlobal").Text = key;
             Click(C<SimpleButton>("btnStartStopConfig"));
             Assert.Equal("The global key must be 32 hexadecimal digits", Message);
             WaitFor(() => false, 1500);
