@@ -153,13 +153,13 @@ namespace Config_RFM_RPT3
         /// </summary>
         public void prepareConfigData()
         {
-            byte step = conf0();
-            byte[] step1 = conf1();
-            byte[] step2 = conf2();
-            byte step3 = conf3();
-            byte step5 = conf5();
+            byte locConf0 = conf0();
+            byte[] locConf1 = conf1();
+            byte[] locConf2 = conf2();
+            byte locConf3 = conf3();
+            byte locConf5 = conf5();
 
-            configManager.prepareConfigDatagram(step, step1, step2, step3, step5, teKeyGlobal.Text, rgAes.SelectedIndex == rgAES_IndexIndividualKey);
+            configManager.prepareConfigDatagram(locConf0, locConf1, locConf2, locConf3, locConf5, teKeyGlobal.Text, rgAes.SelectedIndex == rgAES_IndexIndividualKey);
         }
         //GESTIONE	TIMER
 
@@ -198,7 +198,7 @@ namespace Config_RFM_RPT3
                     {
                         configManager.processedACK = false;
                         configManager.waitACK = false;
-                        configManager.lastConfigSentDate = new DateTime(2000, 1, 1); ;
+                        configManager.lastConfigSentDate = new DateTime(2000, 1, 1);
                         configManager.serialNumACK = "";
 
                         // The last step index equals the selected repeater-count index. For
@@ -271,7 +271,7 @@ namespace Config_RFM_RPT3
                         String serial = configManager.serialNumACK;
                         configManager.processedACK = false;
                         configManager.waitACK = false;
-                        configManager.lastConfigSentDate = new DateTime(2000, 1, 1); ;
+                        configManager.lastConfigSentDate = new DateTime(2000, 1, 1);
                         configManager.serialNumACK = "";
                         configManager.readConfigMode = false;
                         timerReadConfig.Enabled = false;
@@ -304,7 +304,7 @@ namespace Config_RFM_RPT3
                             // ConvertNumberToBinaryArray returns.
                             int[] onOffArray = Utils.ConvertNumberToBinaryArray(8, configManager.configDatagram[29]);
                             byte[] twoByte = new byte[2];
-                            int hourNumber;
+                            int fieldValue;
 
                             bool first;
                             if (onOffArray[0] == 1)
@@ -347,12 +347,12 @@ namespace Config_RFM_RPT3
                                 // 0x10 and 33 = 0x02 give 0x0210.
                                 twoByte[0] = configManager.configDatagram[33];
                                 twoByte[1] = configManager.configDatagram[32];
-                                hourNumber = Utils.Convert2bytesHexaFormatToUInt(twoByte);
-                                readConfigMessage.Append(Utils.getTranslatedTextFromResx("config_fascia") + ": " + Utils.getFasciaoraria(hourNumber) + " - ");
+                                fieldValue = Utils.Convert2bytesHexaFormatToUInt(twoByte);
+                                readConfigMessage.Append(Utils.getTranslatedTextFromResx("config_fascia") + ": " + Utils.getFasciaoraria(fieldValue) + " - ");
                                 twoByte[0] = configManager.configDatagram[35];
                                 twoByte[1] = configManager.configDatagram[34];
-                                hourNumber = Utils.Convert2bytesHexaFormatToUInt(twoByte);
-                                readConfigMessage.Append(Utils.getFasciaoraria(hourNumber));
+                                fieldValue = Utils.Convert2bytesHexaFormatToUInt(twoByte);
+                                readConfigMessage.Append(Utils.getFasciaoraria(fieldValue));
                                 readConfigMessage.Append(System.Environment.NewLine);
                             }
                             if (onOffArray[6] == 1)
@@ -360,12 +360,12 @@ namespace Config_RFM_RPT3
                                 readConfigMessage.AppendLine(Utils.getTranslatedTextFromResx("config_trasmitOnlyMonth"));
                                 twoByte[0] = configManager.configDatagram[31];
                                 twoByte[1] = configManager.configDatagram[30];
-                                hourNumber = Utils.Convert2bytesHexaFormatToUInt(twoByte);
+                                fieldValue = Utils.Convert2bytesHexaFormatToUInt(twoByte);
                                 readConfigMessage.Append(Utils.getTranslatedTextFromResx("config_mesi") + ": ");
                                 // The 12-bit month mask indexes getShortMesi in order. Every set
                                 // bit is listed, separated by commas, with no comma before the
                                 // first.
-                                int[] mesiArray = Utils.ConvertNumberToBinaryArray(12, hourNumber);
+                                int[] mesiArray = Utils.ConvertNumberToBinaryArray(12, fieldValue);
                                 first = true;
                                 for (int i = 0; i < 12; i++)
                                 {
@@ -382,10 +382,10 @@ namespace Config_RFM_RPT3
                                 }
                                 readConfigMessage.Append(System.Environment.NewLine);
                             }
-                            hourNumber = configManager.configDatagram[36];
+                            fieldValue = configManager.configDatagram[36];
                             // Byte 36 holds a 7-bit weekday mask, listed the same way through
                             // getGiorniSettimana.
-                            int[] giorniSettimanaArray = Utils.ConvertNumberToBinaryArray(7, hourNumber);
+                            int[] giorniSettimanaArray = Utils.ConvertNumberToBinaryArray(7, fieldValue);
                             readConfigMessage.Append(Utils.getTranslatedTextFromResx("config_giorni_settimana") + ": ");
                             first = true;
                             for (int i = 0; i < 7; i++)
@@ -400,11 +400,11 @@ namespace Config_RFM_RPT3
                                         readConfigMessage.Append(", " + Utils.getGiorniSettimana()[i]);
                             }
                             readConfigMessage.Append(System.Environment.NewLine);
-                            hourNumber = configManager.configDatagram[53];
+                            fieldValue = configManager.configDatagram[53];
                             String powerValueString = "";
                             // Only these five register values map to a power label. Any other
                             // value leaves the label empty, and the line is still printed.
-                            switch (hourNumber)
+                            switch (fieldValue)
                             {
                                 case 192:
                                     powerValueString = "12 dBm";

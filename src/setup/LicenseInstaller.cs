@@ -31,24 +31,24 @@ namespace Config_RFM_RPT3.setup
                 // The installer context supplies the installed executable's path.
                 // OpenExeConfiguration opens that executable's own .config.
                 string folder = Context.Parameters["assemblypath"];
-                System.Configuration.Configuration oklConfig =
+                System.Configuration.Configuration exeConfig =
                 System.Configuration.ConfigurationManager.OpenExeConfiguration(folder);
 
-                AppSettingsSection oklCatalogConfigSection =
-                    (AppSettingsSection)oklConfig.GetSection("MyUserSettings");
+                AppSettingsSection exeSettingsSection =
+                    (AppSettingsSection)exeConfig.GetSection("MyUserSettings");
 
                 // Records LocalApplicationData as PATH in the installed executable's config,
                 // adding the key when it is absent.
                 path = Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData);
-                if (oklCatalogConfigSection.Settings["PATH"] != null)
+                if (exeSettingsSection.Settings["PATH"] != null)
                 {
-                    oklCatalogConfigSection.Settings["PATH"].Value = path;
-                    oklConfig.Save(ConfigurationSaveMode.Modified);
+                    exeSettingsSection.Settings["PATH"].Value = path;
+                    exeConfig.Save(ConfigurationSaveMode.Modified);
                 }
                 else
                 {
-                    oklCatalogConfigSection.Settings.Add(new KeyValueConfigurationElement("PATH", path));
-                    oklConfig.Save(ConfigurationSaveMode.Modified);
+                    exeSettingsSection.Settings.Add(new KeyValueConfigurationElement("PATH", path));
+                    exeConfig.Save(ConfigurationSaveMode.Modified);
                 }
                 ConfigurationManager.RefreshSection("MyUserSettings");
 
