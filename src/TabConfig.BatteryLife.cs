@@ -76,8 +76,7 @@ namespace Config_RFM_RPT3
         /// </summary>
         private void timerRemoveMessage_Tick(object sender, EventArgs e)
         {
-            string lbtext = "";
-            lblMessage.Text = lbtext;
+            lblMessage.Text = "";
             lblMessage.ForeColor = Color.Black;
             lbMessageTimer.Enabled = false;
         }
@@ -109,11 +108,9 @@ namespace Config_RFM_RPT3
             string[] fileList = Directory.GetFiles(Utils.CONF_PATH);
             cbConfigName.Properties.Items.Clear();
             ComboBoxItemCollection c = cbConfigName.Properties.Items;
-            string tmp = "";
             for (int i = 0; i < fileList.Length; i++)
             {
-                tmp = Path.GetFileNameWithoutExtension(fileList[i]);
-                c.Add(tmp);
+                c.Add(Path.GetFileNameWithoutExtension(fileList[i]));
             }
             c.EndUpdate();
             cbConfigName.SelectedIndex = -1;
@@ -204,13 +201,13 @@ namespace Config_RFM_RPT3
             else hourPeriodDuration = 24;
 
             // Each checked weekday adds 52 days (365 / 7 in integer math), so all seven give 364.
-            if (ckMon.Checked) nDays += (int)(365 / 7);
-            if (ckTue.Checked) nDays += (int)(365 / 7);
-            if (ckWed.Checked) nDays += (int)(365 / 7);
-            if (ckThu.Checked) nDays += (int)(365 / 7);
-            if (ckFri.Checked) nDays += (int)(365 / 7);
-            if (ckSat.Checked) nDays += (int)(365 / 7);
-            if (ckSun.Checked) nDays += (int)(365 / 7);
+            if (ckMon.Checked) nDays += 365 / 7;
+            if (ckTue.Checked) nDays += 365 / 7;
+            if (ckWed.Checked) nDays += 365 / 7;
+            if (ckThu.Checked) nDays += 365 / 7;
+            if (ckFri.Checked) nDays += 365 / 7;
+            if (ckSat.Checked) nDays += 365 / 7;
+            if (ckSun.Checked) nDays += 365 / 7;
 
             wrkHours = 0; wkMinutes = 0;
             if (ckMonthInterval.Checked)
@@ -249,9 +246,9 @@ namespace Config_RFM_RPT3
             int battMonths = (int)(((tmp - ((int )tmp)) * 12));
 
             // The bar shows whole years times 10, capped at 100, so 10 or more years fills it.
-            int ver =  ((int)tmp)*10;
-            if(ver > 100)   ver = 100;
-            pbBattery.EditValue = ver;
+            int pbValue =  ((int)tmp)*10;
+            if(pbValue > 100)   pbValue = 100;
+            pbBattery.EditValue = pbValue;
 
             // Under 7 whole years the bar turns red, otherwise green.
             if (battYears < 7)

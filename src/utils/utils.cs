@@ -413,8 +413,6 @@ namespace Config_RFM_RPT3.utils
         {
             try
             {
-                string startupPath = Path.GetDirectoryName(Application.ExecutablePath);
-
                 string path = Path.Combine(Const.AppPath, "Except_Error.txt");
 
                 using (StreamWriter w = new StreamWriter(path, true))
